@@ -45,8 +45,8 @@ namespace RadCarouselWpf_2009_Q217 {
 
         private bool HasReachedEnd()
         {
-            // True when the offset equals ExtentHeight minus ItemsPerPage minus one.
-            return this.panel.HorizontalOffset == this.panel.ExtentHeight - this.panel.ItemsPerPage - 1;
+            // True when the offset has reached the last full page: ExtentHeight minus ItemsPerPage.
+            return this.panel.HorizontalOffset == this.panel.ExtentHeight - this.panel.ItemsPerPage;
         }
 
         private RadCarouselPanel panel;
