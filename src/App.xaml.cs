@@ -1,14 +1,14 @@
 using System;
 using System.Windows;
 namespace RadCarouselWpf_2009_Q217 {
-    public class App : System.Windows.Application {
+    public class App : Application {
 
         /// <summary>
         /// InitializeComponent
         /// </summary>
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public void InitializeComponent() {
-            this.StartupUri = new System.Uri("Window1.xaml", System.UriKind.Relative);
+            this.StartupUri = new Uri("Window1.xaml", UriKind.Relative);
         }
 
         /// <summary>
@@ -19,7 +19,7 @@ namespace RadCarouselWpf_2009_Q217 {
         public static void Main() {
             // InitializeComponent must run before Run so StartupUri is set and Window1 opens on
             // startup.
-            RadCarouselWpf_2009_Q217.App app = new RadCarouselWpf_2009_Q217.App();
+            App app = new App();
             app.InitializeComponent();
             app.Run();
         }

@@ -4,7 +4,7 @@ using System.Windows.Threading;
 using Telerik.Windows.Controls;
 
 namespace RadCarouselWpf_2009_Q217 {
-    public partial class Window1 : System.Windows.Window {
+    public partial class Window1 : Window {
 
         private DispatcherTimer timer;
         private bool runInitialAnimation = false;
